@@ -1,0 +1,13 @@
+internal class S_BIT_IN_WORD {
+    [__FieldAttribute(FieldType.WORD, 1, 0, 0, false)]
+    public static ushort __CONST_WORD_1;
+
+    public S_BIT_IN_WORD() {
+        __CONST_WORD_1 = (ushort)(1);
+    }
+
+    public static ushort __S_BIT_IN_WORD(ushort IN, byte BIT_NO) {
+        // Until an instance is constructed the constant is zero, returning IN unchanged.
+        return (ushort)((ushort)((ushort)(IN) | (ushort)((uint)((ushort)(__CONST_WORD_1)) << (byte)(BIT_NO))));
+    }
+}

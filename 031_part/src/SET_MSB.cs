@@ -1,0 +1,19 @@
+internal class SET_MSB
+{
+  [__FieldAttribute(FieldType.CONST, 255, 0, 0, false)]
+  public static ushort __CONST_WORD_255;
+  [__FieldAttribute(FieldType.CONST, 8, 0, 0, false)]
+  public static byte __CONST_BYTE_8;
+  public SET_MSB()
+  {
+    // __SET_MSB reads these, so they hold their values only once an instance exists.
+    SET_MSB.__CONST_WORD_255 = (ushort) 255;
+    SET_MSB.__CONST_BYTE_8 = (byte) 8;
+  }
+
+  public static ushort __SET_MSB(byte MSB, ushort DATA)
+  {
+    // MSB 0x12 with DATA 0x3456 gives 0x1256.
+    return (ushort) ((uint) MSB << (int) SET_MSB.__CONST_BYTE_8 | (uint) DATA & (uint) SET_MSB.__CONST_WORD_255);
+  }
+}
