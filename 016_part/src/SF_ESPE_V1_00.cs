@@ -88,4 +88,60 @@ public class SF_ESPE_V1_00 {
         // a cold start could be seen as a fresh rising edge.
         R_TRIG_Reset.__coldstart();
     }
+    /// <summary>
+    /// One cycle: latches the safe inputs, takes the reset edge, makes one transition from the
+    /// state held at the start of the cycle, then derives the outputs from the final state.
+    /// </summary>
+    public void __SF_ESPE_V1_00() {
+        InternalS_ESPE_In = S_ESPE_In;
+        InternalS_StartReset = S_StartReset;
+        InternalS_AutoReset = S_AutoReset;
+        R_TRIG_Reset.CLK = Reset;
+        R_TRIG_Reset.__R_TRIG();
+        Q_R_TRIG_Reset = R_TRIG_Reset.Q;
+        // In each chain below the last ACTF call whose condition holds wins.
+        InternalState1 = InternalState;
+        InternalState = ACTF.__ACTF(Activate, InternalState1, __CONST_WORD_0);
+        if (__CONST_WORD_0 == InternalState) {
+            InternalState = ACTF.__ACTF(Activate, __CONST_WORD_32769, __CONST_WORD_0);
+        }
+        else if (__CONST_WORD_32769 == InternalState) {
+            // Without a start reset the block waits for the input and then for a reset.
+            InternalState = ACTF.__ACTF(InternalS_StartReset, ACTF.__ACTF(InternalS_ESPE_In, __CONST_WORD_32768, __CONST_WORD_32772), __CONST_WORD_32770);
+        }
+        else if (__CONST_WORD_32770 == InternalState) {
+            InternalState = ACTF.__ACTF(InternalS_ESPE_In, __CONST_WORD_32771, __CONST_WORD_32770);
+        }
+        else if (__CONST_WORD_32771 == InternalState) {
+            InternalState = ACTF.__ACTF(Q_R_TRIG_Reset, __CONST_WORD_32768, __CONST_WORD_32771);
+            InternalState1 = InternalState;
+            InternalState = ACTF.__ACTF(InternalS_ESPE_In, InternalState1, __CONST_WORD_32770);
+            InternalState1 = InternalState;
+            // A Reset held high without a new edge is a static reset (0xC001).
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset, __CONST_WORD_49153, InternalState1);
+        }
+        else if (__CONST_WORD_49153 == InternalState) {
+            InternalState = ACTF.__ACTF(Reset, __CONST_WORD_49153, __CONST_WORD_32771);
+        }
+        else if (__CONST_WORD_32772 == InternalState) {
+            InternalState = ACTF.__ACTF(InternalS_ESPE_In, ACTF.__ACTF(InternalS_AutoReset, __CONST_WORD_32768, __CONST_WORD_32773), __CONST_WORD_32772);
+        }
+        else if (__CONST_WORD_32773 == InternalState) {
+            InternalState = ACTF.__ACTF(Q_R_TRIG_Reset | InternalS_AutoReset, __CONST_WORD_32768, __CONST_WORD_32773);
+            InternalState1 = InternalState;
+            InternalState = ACTF.__ACTF(InternalS_ESPE_In, InternalState1, __CONST_WORD_32772);
+            InternalState1 = InternalState;
+            InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset, __CONST_WORD_49154, InternalState1);
+        }
+        else if (__CONST_WORD_49154 == InternalState) {
+            InternalState = ACTF.__ACTF(Reset, __CONST_WORD_49154, __CONST_WORD_32773);
+        }
+        else if (__CONST_WORD_32768 == InternalState) {
+            InternalState = ACTF.__ACTF(InternalS_ESPE_In, __CONST_WORD_32768, __CONST_WORD_32772);
+        }
+        Ready = InternalState == __CONST_WORD_0 ^ Main.__CONST_BOOL_1;
+        S_ESPE_Out = InternalState == __CONST_WORD_32768;
+        Error = (InternalState & __CONST_WORD_49152) == __CONST_WORD_49152;
+        DiagCode = InternalState;
+    }
 }
