@@ -71,4 +71,18 @@ public class BITS_TO_BYTE
         IN_7 = __CONST_BOOL_0;
     }
 
+    /// <summary>
+    /// OUT is the OR of the weights of the inputs that are on, so IN_0 and IN_2 give 5.
+    /// </summary>
+    public void __BITS_TO_BYTE()
+    {
+        OUT = (byte)(ACTF.__ACTF(IN_0, __CONST_BYTE_1, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_1, __CONST_BYTE_2, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_2, __CONST_BYTE_4, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_3, __CONST_BYTE_8, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_4, __CONST_BYTE_16, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_5, __CONST_BYTE_32, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_6, __CONST_BYTE_64, __CONST_BYTE_0)
+            | ACTF.__ACTF(IN_7, __CONST_BYTE_128, __CONST_BYTE_0));
+    }
 }

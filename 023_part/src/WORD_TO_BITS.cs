@@ -108,4 +108,25 @@ public class WORD_TO_BITS {
         OUT_14 = __CONST_BOOL_0;
         OUT_15 = __CONST_BOOL_0;
     }
+    /// <summary>
+    /// OUT_n is bit n of IN: __CONST_WORD_n is the shift and __CONST_WORD_1 the mask.
+    /// </summary>
+    public void __WORD_TO_BITS() {
+        OUT_0 = ((IN & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_1 = (((IN >> __CONST_WORD_1) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_2 = (((IN >> __CONST_WORD_2) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_3 = (((IN >> __CONST_WORD_3) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_4 = (((IN >> __CONST_WORD_4) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_5 = (((IN >> __CONST_WORD_5) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_6 = (((IN >> __CONST_WORD_6) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_7 = (((IN >> __CONST_WORD_7) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_8 = (((IN >> __CONST_WORD_8) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_9 = (((IN >> __CONST_WORD_9) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_10 = (((IN >> __CONST_WORD_10) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_11 = (((IN >> __CONST_WORD_11) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_12 = (((IN >> __CONST_WORD_12) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_13 = (((IN >> __CONST_WORD_13) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_14 = (((IN >> __CONST_WORD_14) & __CONST_WORD_1) == __CONST_WORD_1);
+        OUT_15 = (((IN >> __CONST_WORD_15) & __CONST_WORD_1) == __CONST_WORD_1);
+    }
 }
