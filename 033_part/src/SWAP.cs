@@ -1,5 +1,3 @@
-using __FieldAttribute;
-
 public class SWAP
 {
     [__Field(FieldType.CONST_WORD, 8, 0, 0, false)]

@@ -90,11 +90,11 @@ public bool InternalState8000_8004Active;
         InternalMode = (short)(ACTF.__ACTF( InternalMode0, 1, 0) + ACTF.__ACTF( InternalMode1, 12, 0) + ACTF.__ACTF( InternalMode2, 23, 0) + ACTF.__ACTF( InternalMode3, 34, 0) + ACTF.__ACTF( InternalMode4, 45, 0) + ACTF.__ACTF( InternalMode5, 56, 0) + ACTF.__ACTF( InternalMode6, 67, 0) + ACTF.__ACTF( InternalMode7, 78, 0));
         InternalState1 = InternalState;
         // When Activate is false, the state falls back to 0 regardless of the state it was in.
-        InternalState = ACTF.__ACTF( Activate, InternalState1, 0);
+        InternalState = (ushort)ACTF.__ACTF( Activate, InternalState1, 0);
         switch(InternalState)
         {
             case 0:
-                InternalState = ACTF.__ACTF( Activate, 32773, 0);
+                InternalState = (ushort)ACTF.__ACTF( Activate, 32773, 0);
                 InternalModeStore = 0;
                 break;
                 
@@ -102,68 +102,68 @@ public bool InternalState8000_8004Active;
                 // Each later assignment in this case overrides the earlier ones. If several
                 // conditions hold, the priority is the multiple-mode error, then the no-mode
                 // timeout, then a SetMode held high (0xC100), then selection.
-                InternalState = ACTF.__ACTF( ((Q_R_TRIG_SetMode | AutoSetMode) & (InternalUnlock) & (InternalMode != 0)), 32768, 32773);
+                InternalState = (ushort)ACTF.__ACTF( ((Q_R_TRIG_SetMode | AutoSetMode) & (InternalUnlock) & (InternalMode != 0)), 32768, 32773);
                 InternalState1 = InternalState;
                 // SetMode already high without a fresh edge blocks selection. This makes a new
                 // edge necessary, so a stuck button cannot take a mode.
-                InternalState = ACTF.__ACTF( (InternalSetMode & !(Q_R_TRIG_SetMode) & (InternalUnlock)), 49408, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( (InternalSetMode & !(Q_R_TRIG_SetMode) & (InternalUnlock)), 49408, InternalState1);
                 InternalState1 = InternalState;
-                InternalState = ACTF.__ACTF( Q_TON_Error2, 49154, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( Q_TON_Error2, 49154, InternalState1);
                 InternalState1 = InternalState;
-                InternalState = ACTF.__ACTF( InternalError1, 49153, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( InternalError1, 49153, InternalState1);
                 // Stored every cycle while waiting. When the block leaves this state, the store
                 // holds the mode that was current at that moment.
                 InternalModeStore = InternalMode;
                 break;
                 
             case 49154:
-                InternalState = ACTF.__ACTF( Q_R_TRIG_Reset, 32773, 49154);
+                InternalState = (ushort)ACTF.__ACTF( Q_R_TRIG_Reset, 32773, 49154);
                 InternalState1 = InternalState;
                 // A reset that is already high without a new edge moves to a hold state. The error
                 // stays until Reset is released and pressed again.
-                InternalState = ACTF.__ACTF( (Reset & !(Q_R_TRIG_Reset)), 49156, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( (Reset & !(Q_R_TRIG_Reset)), 49156, InternalState1);
                 break;
                 
             case 49153:
-                InternalState = ACTF.__ACTF( Q_R_TRIG_Reset, 32773, 49153);
+                InternalState = (ushort)ACTF.__ACTF( Q_R_TRIG_Reset, 32773, 49153);
                 InternalState1 = InternalState;
-                InternalState = ACTF.__ACTF( (Reset & !(Q_R_TRIG_Reset)), 49155, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( (Reset & !(Q_R_TRIG_Reset)), 49155, InternalState1);
                 break;
                 
             // Stays here while Reset is held, then returns to the original error state to wait for
             // a clean edge.
             case 49155:
-                InternalState = ACTF.__ACTF( Reset, 49155, 49153);
+                InternalState = (ushort)ACTF.__ACTF( Reset, 49155, 49153);
                 break;
                 
             case 49156:
-                InternalState = ACTF.__ACTF( Reset, 49156, 49154);
+                InternalState = (ushort)ACTF.__ACTF( Reset, 49156, 49154);
                 break;
                 
             case 49408:
                 // Blocks reselection until SetMode is released.
-                InternalState = ACTF.__ACTF( InternalSetMode, 49408, 32773);
+                InternalState = (ushort)ACTF.__ACTF( InternalSetMode, 49408, 32773);
                 break;
                 
             // A mode is active and unlocked. Dropping Unlock keeps the mode but moves to 0x8004.
             case 32768:
-                InternalState = ACTF.__ACTF( InternalUnlock, 32768, 32772);
+                InternalState = (ushort)ACTF.__ACTF( InternalUnlock, 32768, 32772);
                 InternalState1 = InternalState;
                 // Any change of the mode inputs away from the stored mode cancels the selection
                 // and requires a new confirmation.
-                InternalState = ACTF.__ACTF( (InternalMode != InternalModeStore), 32773, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( (InternalMode != InternalModeStore), 32773, InternalState1);
                 InternalState1 = InternalState;
-                InternalState = ACTF.__ACTF( InternalError1, 49153, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( InternalError1, 49153, InternalState1);
                 break;
                 
             case 32772:
-                InternalState = ACTF.__ACTF( InternalUnlock, 32768, 32772);
+                InternalState = (ushort)ACTF.__ACTF( InternalUnlock, 32768, 32772);
                 InternalState1 = InternalState;
                 // With Unlock off, mode changes and multiple-mode errors are ignored and the
                 // locked mode is held.
-                InternalState = ACTF.__ACTF( (InternalMode != InternalModeStore) & (InternalUnlock), 32773, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( (InternalMode != InternalModeStore) & (InternalUnlock), 32773, InternalState1);
                 InternalState1 = InternalState;
-                InternalState = ACTF.__ACTF( InternalError1 & (InternalUnlock), 49153, InternalState1);
+                InternalState = (ushort)ACTF.__ACTF( InternalError1 & (InternalUnlock), 49153, InternalState1);
                 break;
                 
             default:
