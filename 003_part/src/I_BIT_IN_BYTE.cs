@@ -2,9 +2,6 @@ public class I_BIT_IN_BYTE {
 	[__Field(FieldType.CLASS_VALUE,1)]
     public static byte __CONST_BYTE_1;
 
-    /// <summary>
-    /// Until an instance exists, the constant is 0 and nothing flips.
-    /// </summary>
     public I_BIT_IN_BYTE() { I_BIT_IN_BYTE.__CONST_BYTE_1 = 1; }
 
     public static byte __I_BIT_IN_BYTE(byte IN, byte BIT_NO) {

@@ -7,7 +7,6 @@ internal class S_BIT_IN_WORD {
     }
 
     public static ushort __S_BIT_IN_WORD(ushort IN, byte BIT_NO) {
-        // Until an instance is constructed the constant is zero, returning IN unchanged.
         return (ushort)((ushort)((ushort)(IN) | (ushort)((uint)((ushort)(__CONST_WORD_1)) << (byte)(BIT_NO))));
     }
 }

@@ -8,9 +8,6 @@ internal class SET_LSB
         __CONST_WORD_65280 = 65280;
     }
 
-    /// <summary>
-    /// Mask stays zero until a SET_LSB instance is constructed.
-    /// </summary>
     public static ushort __SET_LSB(byte LSB, ushort DATA)
     {
         // E.g. DATA 0x12AB with LSB 0x34 gives 0x1234.

@@ -6,7 +6,6 @@ internal class SET_MSB
   public static byte __CONST_BYTE_8;
   public SET_MSB()
   {
-    // __SET_MSB reads these, so they hold their values only once an instance exists.
     SET_MSB.__CONST_WORD_255 = (ushort) 255;
     SET_MSB.__CONST_BYTE_8 = (byte) 8;
   }

@@ -5,7 +5,6 @@ public class SWAP
 
     public SWAP()
     {
-        // Until an instance exists this is 0, so __SWAP returns input unchanged.
         __CONST_WORD_8 = 8;
     }
 
