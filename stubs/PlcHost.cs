@@ -66,12 +66,13 @@ public static class PlcHost {
 
     /// <summary>
     /// Each input line sets Main fields as name=value (bools as 1 or 0), runs 10 ms cycles until
-    /// its ms=N (default 10) have passed, and prints the outputs to both controllers.
+    /// its ms=N (default 10) have passed, and prints the outputs to the standard controller (4)
+    /// and the safe outputs (5).
     /// </summary>
     public static void Main() {
         global::Main program = Load<global::Main>();
         FieldInfo[] fields = typeof(global::Main).GetFields(BindingFlags.Public | BindingFlags.Static | BindingFlags.Instance);
-        FieldInfo[] outputs = fields.Where(field => Kind(field) == 4 || Kind(field) == 5).ToArray();
+        FieldInfo[] outputs = fields.Where(field => Kind(field) is 4 or 5).ToArray();
         string line;
         while ((line = Console.ReadLine()) != null) {
             int ms = 10;
