@@ -9,6 +9,7 @@ public class SAFEINT_CONVERT_ENDIANNESS
     public SAFEINT_CONVERT_ENDIANNESS()
     {
         __CONST_WORD_8 = 8;
+        __CONST_WORD_255 = 255;
     }
 
     /// <summary>

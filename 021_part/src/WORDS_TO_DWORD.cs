@@ -19,6 +19,7 @@ public class WORDS_TO_DWORD
     {
         __CONST_WORD_0 = 0;
         __CONST_DWORD_0 = 0U;
+        __CONST_DWORD_16 = 16U;
     }
     
     public void __coldstart() 

@@ -16,6 +16,7 @@ public class SAFEDWORD_TO_SAFEWORDS
     {
         __CONST_SAFEWORD_0 = 0;
         __CONST_SAFEDWORD_0 = 0U;
+        __CONST_SAFEDWORD_16 = 16U;
     }
     public void __coldstart()
     {
