@@ -92,4 +92,16 @@ public class MainTests {
         Assert.False(Main.gbSOuMainAirValve);
         Assert.False(Main.gbSPLCInDoorsOk || Main.gbSOuRobotAstop || Main.gbSOuEnable8T1);
     }
+
+    [Fact]
+    public void AContactorThatDoesNotPullInWithTheEStopIsAReadbackError() {
+        Main main = Start(eStop: true, modules: true);
+        Main.gbInReadbackEstop = true;
+        Plc.Run(main.__Main, 30);
+        Pulse(main, ref Main.gbSPLCResetEStop);
+        Plc.Run(main.__Main, 240);
+        Assert.False(Main.gbSPLCInErrorReadBackEStop);
+        Plc.Run(main.__Main);
+        Assert.True(Main.gbSPLCInErrorReadBackEStop);
+    }
 }

@@ -177,7 +177,7 @@ public class Main
         this.EDM_ESTOP.S_StartReset = __CONST_SAFEBOOL_1;
         this.EDM_ESTOP.Reset = Main.gbSPLCResetEStop;
         this.EDM_ESTOP.__SF_EDM_V1_00();
-        Main.gbSPLCInErrorReadBackEStop = __CONST_BOOL_0;
+        Main.gbSPLCInErrorReadBackEStop = this.EDM_ESTOP.Error;
         // Each release block needs both a healthy hardware module and the e-stop result. If module
         // SM2 is not OK, the air valve stays off even with the e-stop clear.
         this.Release_ESTOPSM2.bSInHwOk = Main.SM2ModuleOk;
