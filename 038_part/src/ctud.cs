@@ -71,7 +71,7 @@ public class CTUD
 		{
 			CV += __CONST_INT_1;
 		}
-		else if (CD == __CONST_BOOL_1 && CD_LASTCYCLE == __CONST_BOOL_0 && CV > __CONST_INT_0)
+		else if (CD == __CONST_BOOL_1 && CD_LASTCYCLE == __CONST_BOOL_0 && CV > __CONST_INT_0 && !(CU == __CONST_BOOL_1 && CU_LASTCYCLE == __CONST_BOOL_0))
 		{
 			CV -= __CONST_INT_1;
 		}
