@@ -3,23 +3,23 @@
 /// </summary>
 public class BITS_TO_BYTE
 {
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_0;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_1;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_2;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_3;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_4;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_5;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_6;
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool IN_7;
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public byte OUT;
     /// <summary>
     /// The attribute's second argument gives each constant's value and matches the number in its

@@ -1,16 +1,16 @@
 public class BYTES_TO_WORD
 {
-    [__Field((FieldType)18, 0, 0, 0, false)]
+    [__Field(FieldType.Input, 0, 0, 0, false)]
     public byte IN_0;
-    [__Field((FieldType)18, 0, 0, 0, false)]
+    [__Field(FieldType.Input, 0, 0, 0, false)]
     public byte IN_1;
-    [__Field((FieldType)19, 0, 0, 0, false)]
+    [__Field(FieldType.Output, 0, 0, 0, false)]
     public ushort OUT;
-    [__Field((FieldType)10, 0, 0, 0, false)]
+    [__Field(FieldType.Constant, 0, 0, 0, false)]
     public static ushort __CONST_WORD_0;
-    [__Field((FieldType)10, 8, 0, 0, false)]
+    [__Field(FieldType.Constant, 8, 0, 0, false)]
     public static ushort __CONST_WORD_8;
-    [__Field((FieldType)10, 0, 0, 0, false)]
+    [__Field(FieldType.Constant, 0, 0, 0, false)]
     public static byte __CONST_BYTE_0;
 
     public BYTES_TO_WORD()

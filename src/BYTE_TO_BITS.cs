@@ -1,44 +1,44 @@
 public class BYTE_TO_BITS
 {
     // VAR_INPUT
-    [__FieldAttribute(FieldType.VAR_INPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public byte IN;
     // VAR_OUTPUT
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_0;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_1;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_2;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_3;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_4;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_5;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_6;
-    [__FieldAttribute(FieldType.VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool OUT_7;
-    [__FieldAttribute(FieldType.CONSTANT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;
-    [__FieldAttribute(FieldType.CONSTANT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static byte __CONST_BYTE_0;
-    [__FieldAttribute(FieldType.CONSTANT, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static byte __CONST_BYTE_1;
-    [__FieldAttribute(FieldType.CONSTANT, 2, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 2, 0, 0, false)]
     public static byte __CONST_BYTE_2;
-    [__FieldAttribute(FieldType.CONSTANT, 3, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 3, 0, 0, false)]
     public static byte __CONST_BYTE_3;
-    [__FieldAttribute(FieldType.CONSTANT, 4, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 4, 0, 0, false)]
     public static byte __CONST_BYTE_4;
-    [__FieldAttribute(FieldType.CONSTANT, 5, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 5, 0, 0, false)]
     public static byte __CONST_BYTE_5;
-    [__FieldAttribute(FieldType.CONSTANT, 6, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 6, 0, 0, false)]
     public static byte __CONST_BYTE_6;
-    [__FieldAttribute(FieldType.CONSTANT, 7, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 7, 0, 0, false)]
     public static byte __CONST_BYTE_7;
-    [__FieldAttribute(FieldType.CONSTANT, 8, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 8, 0, 0, false)]
     public static byte __CONST_BYTE_8;
 
     /// <summary>

@@ -1,26 +1,26 @@
 public class CTUD
 {
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool CU;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool CD;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool RESET;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool LOAD;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public short CV;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool QU;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool QD;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public short PV;
 	
 	// Variables
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool CU_LASTCYCLE;
-	[__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool CD_LASTCYCLE;
 	
 	// Constants

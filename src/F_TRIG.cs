@@ -8,7 +8,7 @@ public class F_TRIG {
     [__Field(FieldType.Var, 0, 0, 0, false)]
     private bool M;
 
-    [__Field(FieldType.Static, 0, 0, 0, false)]
+    [__Field(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;
 
     public F_TRIG() {

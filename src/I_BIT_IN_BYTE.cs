@@ -1,5 +1,5 @@
 public class I_BIT_IN_BYTE {
-	[__Field(FieldType.CLASS_VALUE,1)]
+	[__Field(FieldType.Constant,1)]
     public static byte __CONST_BYTE_1;
 
     public I_BIT_IN_BYTE() { I_BIT_IN_BYTE.__CONST_BYTE_1 = 1; }

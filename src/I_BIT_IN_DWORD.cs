@@ -1,6 +1,6 @@
 public class I_BIT_IN_DWORD
 {
-    [__FieldAttribute((FieldType)10, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static uint __CONST_DWORD_1;
 
     public I_BIT_IN_DWORD()

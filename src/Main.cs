@@ -49,10 +49,10 @@ public class Main
     [__FieldAttribute((FieldType)2, 0, 68, 3, false)]
     public static bool gbSPLCInBunkerNotMounted = false;
 
-    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool S_ESTOP_OK = false;
 
-    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool S_DOORS_OK = false;
 
     [__FieldAttribute((FieldType)2, 0, 24, 1, false)]
@@ -123,22 +123,22 @@ public class Main
     [__FieldAttribute((FieldType)4, 0, 2, 0, false)]
     public static ushort guiSPLCInESTOPDiag = 0;
 
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0 = false;
 
-    [__FieldAttribute((FieldType)10, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static bool __CONST_BOOL_1 = true;
 
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_SAFEBOOL_0 = false;
 
-    [__FieldAttribute((FieldType)10, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static bool __CONST_SAFEBOOL_1 = true;
 
-    [__FieldAttribute((FieldType)10, 250, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 250, 0, 0, false)]
     public static int __CONST_TIME_250 = 250;
 
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static ushort __CONST_WORD_0 = 0;
 
     /// <summary>

@@ -10,13 +10,13 @@ public class PULSE_GEN
 	public int ETH;
 	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public int ETL;
-	[__FieldAttribute(FieldType.FunctionBlock, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public R_TRIG R_TRIG_IN;
 	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool Q_R_TRIG_IN;
-	[__FieldAttribute(FieldType.FunctionBlock, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public TOF TOF_1;
-	[__FieldAttribute(FieldType.FunctionBlock, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public TON TON_1;
 	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public int InternalImpuls;

@@ -1,9 +1,9 @@
 public class RS {
-    [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q1;
-    [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool RESET1;
-    [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool SET;
     [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;

@@ -1,9 +1,9 @@
 internal class R_BIT_IN_DWORD {
-    [__FieldAttribute((FieldType)10, -2, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, -2, 0, 0, false)]
     public static uint __CONST_DWORD_4294967294;
-    [__FieldAttribute((FieldType)10, 31, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 31, 0, 0, false)]
     public static byte __CONST_BYTE_31;
-    [__FieldAttribute((FieldType)10, 32, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 32, 0, 0, false)]
     public static byte __CONST_BYTE_32;
     public R_BIT_IN_DWORD() {
         __CONST_DWORD_4294967294 = 4294967294u;

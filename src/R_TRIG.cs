@@ -5,7 +5,7 @@ public class R_TRIG {
     public bool Q;
     [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     private bool M;
-    [__FieldAttribute(FieldType.Const, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;
     public R_TRIG() {
         __CONST_BOOL_0 = false;

@@ -1,16 +1,16 @@
 public class ReleaseDelayed {
     // Input signals
-    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool bSInHwOk;
 
-    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool bSInSafeCtrl;
 
     // Output signals
-    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool bOuRelease;
 
-    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool bSOuSafeOut;
 
     // Instanced functions
@@ -25,13 +25,13 @@ public class ReleaseDelayed {
         this.TONDelay.__coldstart();
     }
 
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;
 
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static bool __CONST_SAFEBOOL_0;
 
-    [__FieldAttribute((FieldType)10, 50, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 50, 0, 0, false)]
     public static int __CONST_TIME_50;
     // cyclic execution
     public void __ReleaseDelayed() {

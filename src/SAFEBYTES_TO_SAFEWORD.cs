@@ -1,15 +1,15 @@
 public class SAFEBYTES_TO_SAFEWORD {
-	[__FieldAttribute((FieldType)18, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public byte IN_0;
-	[__FieldAttribute((FieldType)18, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public byte IN_1;
-	[__FieldAttribute((FieldType)19, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public ushort OUT;
-	[__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static ushort __CONST_SAFEWORD_0;
-	[__FieldAttribute((FieldType)10, 8, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 8, 0, 0, false)]
 	public static ushort __CONST_SAFEWORD_8;
-	[__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static byte __CONST_SAFEBYTE_0;
 	public SAFEBYTES_TO_SAFEWORD()
 	{

@@ -1,22 +1,22 @@
 public class SAFEBYTE_TO_SAFEBITS
 {
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public byte IN;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_0;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_1;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_2;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_3;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_4;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_5;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_6;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool OUT_7;
 	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static bool __CONST_SAFEBOOL_0;

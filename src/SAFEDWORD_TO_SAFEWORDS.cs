@@ -1,16 +1,16 @@
 public class SAFEDWORD_TO_SAFEWORDS
 {
-    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public uint IN;
-    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public ushort OUT_0;
-    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public ushort OUT_1;
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static uint __CONST_SAFEDWORD_0;
-    [__FieldAttribute((FieldType)10, 16, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 16, 0, 0, false)]
     public static uint __CONST_SAFEDWORD_16;
-    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static ushort __CONST_SAFEWORD_0;
     public SAFEDWORD_TO_SAFEWORDS()
     {

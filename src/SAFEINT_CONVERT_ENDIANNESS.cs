@@ -1,9 +1,9 @@
 public class SAFEINT_CONVERT_ENDIANNESS
 {
-    [__FieldAttribute((FieldType)10, 8, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 8, 0, 0, false)]
     public static ushort __CONST_WORD_8;
 
-    [__FieldAttribute((FieldType)10, 255, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 255, 0, 0, false)]
     public static ushort __CONST_WORD_255;
 
     public SAFEINT_CONVERT_ENDIANNESS()

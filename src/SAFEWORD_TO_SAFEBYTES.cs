@@ -1,10 +1,10 @@
 public class SAFEWORD_TO_SAFEBYTES
 {
-    [__FieldAttribute(FieldType.VarInputSafeWord, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public ushort IN;
-    [__FieldAttribute(FieldType.VarOutputSafeByte, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public byte OUT_0;
-    [__FieldAttribute(FieldType.VarOutputSafeByte, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public byte OUT_1;
 
     /* CONSTANTS */

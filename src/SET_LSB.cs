@@ -1,6 +1,6 @@
 internal class SET_LSB
 {
-    [__FieldAttribute(FieldType.Word, 65280, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 65280, 0, 0, false)]
     public static ushort __CONST_WORD_65280;
 
     public SET_LSB()

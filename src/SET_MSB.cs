@@ -1,8 +1,8 @@
 internal class SET_MSB
 {
-  [__FieldAttribute(FieldType.CONST, 255, 0, 0, false)]
+  [__FieldAttribute(FieldType.Constant, 255, 0, 0, false)]
   public static ushort __CONST_WORD_255;
-  [__FieldAttribute(FieldType.CONST, 8, 0, 0, false)]
+  [__FieldAttribute(FieldType.Constant, 8, 0, 0, false)]
   public static byte __CONST_BYTE_8;
   public SET_MSB()
   {

@@ -26,27 +26,27 @@ public class SF_EDM_V1_00 {
     public bool Error;
     [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public ushort DiagCode;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_OutControl;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_EDM1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_EDM2;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_StartReset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8000Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8010Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_R_TRIG_Reset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State_8000;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State_8010;
     public R_TRIG R_TRIG_Reset;
     public TON TON_State_8000;

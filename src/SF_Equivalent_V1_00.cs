@@ -22,25 +22,25 @@ public class SF_Equivalent_V1_00
     public ushort DiagCode;
 
     // Вътрешни променливи
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_ChannelA;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalS_ChannelB;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8004Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8014Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8005Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State8004;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State8014;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State8005;
 
     // Extern функционални блокове

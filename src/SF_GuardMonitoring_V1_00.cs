@@ -25,27 +25,27 @@ public class SF_GuardMonitoring_V1_00 {
     public bool Error;
     [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public ushort DiagCode;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_GuardSwitch1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_GuradSwitch2;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_StartReset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_AutoReset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public ushort InternalState1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_R_TRIG_Reset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State_8004;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_TON_State_8014;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8004Active;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool InternalState8014Active;
     public R_TRIG R_TRIG_Reset;
     public TON TON_State_8004;

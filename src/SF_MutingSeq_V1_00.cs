@@ -37,49 +37,49 @@ public class SF_MutingSeq_V1_00
     public bool Error;
     [__Field(FieldType.Output,0,0,0,false)]
     public ushort DiagCode;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_AOPD_In;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_MutingSwitch11;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_MutingSwitch12;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_MutingSwitch21;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_MutingSwitch22;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_MutingLamp;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalS_StartReset;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public ushort InternalState;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public ushort InternalState1;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public ushort InternalState2;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public ushort InternalDiagCodeX;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool InternalStateActiveStoreMaxMut;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_R_TRIG_Reset;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_R_TRIG_S_MutingSwitch11;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_R_TRIG_S_MutingSwitch12;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_R_TRIG_S_MutingSwitch21;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_R_TRIG_S_MutingSwitch22;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_F_TRIG_S_MutingSwitch11;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_F_TRIG_S_MutingSwitch12;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_F_TRIG_S_MutingSwitch21;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_F_TRIG_S_MutingSwitch22;
-    [__Field(FieldType.Internal,0,0,0,false)]
+    [__Field(FieldType.Var,0,0,0,false)]
     public bool Q_TON_MaxMutingTime;
     public F_TRIG F_TRIG_S_MutingSwitch11 = new F_TRIG();
     public F_TRIG F_TRIG_S_MutingSwitch12 = new F_TRIG();

@@ -28,21 +28,21 @@ public class SF_OutControl_V1_00
     public bool Error;
     [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public UInt16 DiagCode;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_StartReset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_AutoReset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_R_TRIG_Reset;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_R_TRIG_ProcessControl;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Q_R_TRIG_S_SafeControl;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public UInt16 InternalState;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public UInt16 InternalState1;
-    [__FieldAttribute(FieldType.Internal, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
     public bool Internal_S_SafeControl;
     public R_TRIG R_TRIG_ProcessControl;
     public R_TRIG R_TRIG_Reset;

@@ -1,26 +1,26 @@
 public class SF_SafetyRequest_V1_00 {
 	// Declarations: ----------------------------------------
 	// VAR_INPUT
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public bool Activate;
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public bool S_OpMode;
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public bool S_Acknowledge;
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public int MonitoringTime;
-	[__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
 	public bool Reset;
 	// VAR_OUTPUT
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool Ready;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool S_SafetyActive;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool S_SafetyRequest;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public bool Error;
-	[__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
 	public ushort DiagCode;
 	// VAR
 	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
@@ -40,39 +40,39 @@ public class SF_SafetyRequest_V1_00 {
 	[__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
 	public bool InternalState8003ActiveStrore;
 	// Constants
-	[__FieldAttribute(FieldType.Const, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static bool __CONST_BOOL_0;
-	[__FieldAttribute(FieldType.Const, 1, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
 	public static bool __CONST_BOOL_1;
-	[__FieldAttribute(FieldType.Const, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static bool __CONST_SAFEBOOL_0;
-	[__FieldAttribute(FieldType.Const, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static int __CONST_TIME_0;
-	[__FieldAttribute(FieldType.Const, 0, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
 	public static ushort __CONST_WORD_0;
-	[__FieldAttribute(FieldType.Const, 32768, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32768, 0, 0, false)]
 	public static ushort __CONST_WORD_32768;
-	[__FieldAttribute(FieldType.Const, 32769, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32769, 0, 0, false)]
 	public static ushort __CONST_WORD_32769;
-	[__FieldAttribute(FieldType.Const, 32770, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32770, 0, 0, false)]
 	public static ushort __CONST_WORD_32770;
-	[__FieldAttribute(FieldType.Const, 32771, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32771, 0, 0, false)]
 	public static ushort __CONST_WORD_32771;
-	[__FieldAttribute(FieldType.Const, 32773, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32773, 0, 0, false)]
 	public static ushort __CONST_WORD_32773;
-	[__FieldAttribute(FieldType.Const, 32786, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 32786, 0, 0, false)]
 	public static ushort __CONST_WORD_32786;
-	[__FieldAttribute(FieldType.Const, 49152, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49152, 0, 0, false)]
 	public static ushort __CONST_WORD_49152;
-	[__FieldAttribute(FieldType.Const, 49154, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49154, 0, 0, false)]
 	public static ushort __CONST_WORD_49154;
-	[__FieldAttribute(FieldType.Const, 49155, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49155, 0, 0, false)]
 	public static ushort __CONST_WORD_49155;
-	[__FieldAttribute(FieldType.Const, 49156, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49156, 0, 0, false)]
 	public static ushort __CONST_WORD_49156;
-	[__FieldAttribute(FieldType.Const, 49157, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49157, 0, 0, false)]
 	public static ushort __CONST_WORD_49157;
-	[__FieldAttribute(FieldType.Const, 49158, 0, 0, false)]
+	[__FieldAttribute(FieldType.Constant, 49158, 0, 0, false)]
 	public static ushort __CONST_WORD_49158;
 
 	/// <summary>

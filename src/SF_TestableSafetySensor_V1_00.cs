@@ -4,49 +4,49 @@
 /// </summary>
 public class SF_TestableSafetySensor_V1_00
 {
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool Activate;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool S_OSSD_In;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool StartTest;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public int TestTime;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool NoExternalTest;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool S_StartReset;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool S_AutoReset;
     
-    [__FieldAttribute(FieldType.VarInput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public bool Reset;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool Ready;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool S_OSSD_Out;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool S_TestOut;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool TestPossible;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool TestExecuted;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public bool Error;
     
-    [__FieldAttribute(FieldType.VarOutput, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public ushort DiagCode;
     
     /// <summary>

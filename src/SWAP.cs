@@ -1,6 +1,6 @@
 public class SWAP
 {
-    [__Field(FieldType.CONST_WORD, 8, 0, 0, false)]
+    [__Field(FieldType.Constant, 8, 0, 0, false)]
     public static ushort __CONST_WORD_8;
 
     public SWAP()

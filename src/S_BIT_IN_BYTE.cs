@@ -1,6 +1,6 @@
 class S_BIT_IN_BYTE
 {
-    [__FieldAttribute((FieldType) 10, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static byte __CONST_BYTE_1;
     public S_BIT_IN_BYTE()
     {

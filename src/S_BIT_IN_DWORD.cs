@@ -1,6 +1,6 @@
 internal class S_BIT_IN_DWORD
 {
-  [__FieldAttribute((FieldType) 10, 1, 0, 0, false)]
+  [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
   public static uint __CONST_DWORD_1;
 
   public S_BIT_IN_DWORD() => S_BIT_IN_DWORD.__CONST_DWORD_1 = 1U;

@@ -1,5 +1,5 @@
 internal class S_BIT_IN_WORD {
-    [__FieldAttribute(FieldType.WORD, 1, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
     public static ushort __CONST_WORD_1;
 
     public S_BIT_IN_WORD() {

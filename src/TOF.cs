@@ -1,19 +1,19 @@
 public class TOF {
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   public bool IN;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   public int PT;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   public bool Q;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   public int ET;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   private int TSTART;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   private int ETTIME;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   private bool LASTIN;
-  [__FieldAttribute(FieldType.Variable, 0, 0, 0, false)]
+  [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
   private int TICKS;
   [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
   public static bool __CONST_BOOL_0;

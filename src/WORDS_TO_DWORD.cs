@@ -2,17 +2,17 @@ using System;
 
 public class WORDS_TO_DWORD 
 {
-    [__FieldAttribute(FieldType.@VAR_INPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public ushort IN_0;
-    [__FieldAttribute(FieldType.@VAR_INPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
     public ushort IN_1;
-    [__FieldAttribute(FieldType.@VAR_OUTPUT, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
     public UInt32 OUT;
-    [__FieldAttribute(FieldType.@VAR_TEMP, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static UInt32 __CONST_DWORD_0;
-    [__FieldAttribute(FieldType.@VAR_TEMP, 16, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 16, 0, 0, false)]
     public static UInt32 __CONST_DWORD_16;
-    [__FieldAttribute(FieldType.@VAR_TEMP, 0, 0, 0, false)]
+    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
     public static ushort __CONST_WORD_0;
     
     public WORDS_TO_DWORD() 

@@ -18,16 +18,12 @@ namespace geml {
         }
     }
 
-    /// <summary>
-    /// Field kinds. Names of one kind share its number: 9 variable, 10 constant, 18 input,
-    /// 19 output.
-    /// </summary>
+    /// <summary>Field kinds: 9 variable, 10 constant, 18 input, 19 output.</summary>
     public enum FieldType {
-        Var = 9, Variable = 9, Internal = 9, FunctionBlock = 9, VAR_TEMP = 9,
-        Constant = 10, Const = 10, CONST = 10, CONSTANT = 10, CONST_WORD = 10, CLASS_VALUE = 10,
-        Static = 10, WORD = 10, Word = 10,
-        Input = 18, VarInput = 18, VAR_INPUT = 18, VarInputSafeWord = 18,
-        Output = 19, VarOutput = 19, VAR_OUTPUT = 19, VarOutputSafeByte = 19,
+        Var = 9,
+        Constant = 10,
+        Input = 18,
+        Output = 19,
     }
 
     public static class ACTF {
