@@ -3,62 +3,62 @@
 /// only after __coldstart has run.
 /// </summary>
 public class SF_ESPE_V1_00 {
-    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
     public bool Activate;
-    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
     public bool S_ESPE_In;
-    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
     public bool S_StartReset;
-    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
     public bool S_AutoReset;
-    [__FieldAttribute(FieldType.Input, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)18, 0, 0, 0, false)]
     public bool Reset;
-    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
     public bool Ready;
-    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
     public bool S_ESPE_Out;
-    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
     public bool Error;
-    [__FieldAttribute(FieldType.Output, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)19, 0, 0, 0, false)]
     public ushort DiagCode;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public bool InternalS_ESPE_In;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public bool InternalS_StartReset;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public bool InternalS_AutoReset;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public ushort InternalState;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public ushort InternalState1;
-    [__FieldAttribute(FieldType.Var, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)9, 0, 0, 0, false)]
     public bool Q_R_TRIG_Reset;
     public R_TRIG R_TRIG_Reset;
-    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
     public static bool __CONST_BOOL_0;
-    [__FieldAttribute(FieldType.Constant, 1, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 1, 0, 0, false)]
     public static bool __CONST_BOOL_1;
-    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
     public static bool __CONST_SAFEBOOL_0;
-    [__FieldAttribute(FieldType.Constant, 0, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 0, 0, 0, false)]
     public static ushort __CONST_WORD_0;
-    [__FieldAttribute(FieldType.Constant, 32768, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32768, 0, 0, false)]
     public static ushort __CONST_WORD_32768;
-    [__FieldAttribute(FieldType.Constant, 32769, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32769, 0, 0, false)]
     public static ushort __CONST_WORD_32769;
-    [__FieldAttribute(FieldType.Constant, 32770, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32770, 0, 0, false)]
     public static ushort __CONST_WORD_32770;
-    [__FieldAttribute(FieldType.Constant, 32771, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32771, 0, 0, false)]
     public static ushort __CONST_WORD_32771;
-    [__FieldAttribute(FieldType.Constant, 32772, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32772, 0, 0, false)]
     public static ushort __CONST_WORD_32772;
-    [__FieldAttribute(FieldType.Constant, 32773, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 32773, 0, 0, false)]
     public static ushort __CONST_WORD_32773;
-    [__FieldAttribute(FieldType.Constant, 49152, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 49152, 0, 0, false)]
     public static ushort __CONST_WORD_49152;
-    [__FieldAttribute(FieldType.Constant, 49153, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 49153, 0, 0, false)]
     public static ushort __CONST_WORD_49153;
-    [__FieldAttribute(FieldType.Constant, 49154, 0, 0, false)]
+    [__FieldAttribute((FieldType)10, 49154, 0, 0, false)]
     public static ushort __CONST_WORD_49154;
     /// <summary>
     /// Puts the block into its de-energized state: every flag false and every word zero, so the
