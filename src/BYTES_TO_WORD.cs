@@ -32,7 +32,7 @@ public class BYTES_TO_WORD
     public void __BYTES_TO_WORD()
     {
         OUT = IN_1;
-        OUT = (ushort)(((uint)OUT) << __CONST_WORD_8);
-        OUT = (ushort)(((uint)OUT) | IN_0);
+        OUT = (ushort)(OUT << __CONST_WORD_8);
+        OUT = (ushort)(OUT | IN_0);
     }
 }

@@ -26,8 +26,8 @@ public class CTD
     {
         __CONST_BOOL_0 = false;
         __CONST_BOOL_1 = true;
-        __CONST_INT_0 = (short)0;
-        __CONST_INT_1 = (short)1;
+        __CONST_INT_0 = 0;
+        __CONST_INT_1 = 1;
     }
 
     public void __coldstart()

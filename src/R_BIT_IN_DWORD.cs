@@ -11,11 +11,9 @@ internal class R_BIT_IN_DWORD {
         __CONST_BYTE_32 = 32;
     }
     public static uint __R_BIT_IN_DWORD(uint IN, byte BIT_NO) {
-        uint input = IN;
-        uint pattern = __CONST_DWORD_4294967294;
         // Only the low five bits count, so 35 clears bit 3.
-        byte bitIndex = (byte)((uint)BIT_NO & (uint)__CONST_BYTE_31);
+        byte bitIndex = (byte)(BIT_NO & __CONST_BYTE_31);
         // Rotating the mask left puts its only zero bit at bitIndex, so 3 gives 0xFFFFFFF7.
-        return input & (pattern << bitIndex | (__CONST_DWORD_4294967294 >> __CONST_BYTE_32 - bitIndex));
+        return IN & (__CONST_DWORD_4294967294 << bitIndex | (__CONST_DWORD_4294967294 >> __CONST_BYTE_32 - bitIndex));
     }
 }

@@ -44,15 +44,15 @@ public class SAFEBYTE_TO_SAFEBITS
 	/// </summary>
 	public SAFEBYTE_TO_SAFEBITS()
 	{
-		__CONST_SAFEBYTE_0 = ((byte)(0));
+		__CONST_SAFEBYTE_0 = 0;
 		__CONST_SAFEBOOL_0 = false;
-		__CONST_SAFEBYTE_1 = ((byte)(1));
-		__CONST_SAFEBYTE_2 = ((byte)(2));
-		__CONST_SAFEBYTE_3 = ((byte)(3));
-		__CONST_SAFEBYTE_4 = ((byte)(4));
-		__CONST_SAFEBYTE_5 = ((byte)(5));
-		__CONST_SAFEBYTE_6 = ((byte)(6));
-		__CONST_SAFEBYTE_7 = ((byte)(7));
+		__CONST_SAFEBYTE_1 = 1;
+		__CONST_SAFEBYTE_2 = 2;
+		__CONST_SAFEBYTE_3 = 3;
+		__CONST_SAFEBYTE_4 = 4;
+		__CONST_SAFEBYTE_5 = 5;
+		__CONST_SAFEBYTE_6 = 6;
+		__CONST_SAFEBYTE_7 = 7;
 	}
 	public void __coldstart()
 	{

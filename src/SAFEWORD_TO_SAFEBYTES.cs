@@ -20,12 +20,12 @@ public class SAFEWORD_TO_SAFEBYTES
 
     /* CONSTRUCTORS */
 
-    public SAFEWORD_TO_SAFEBYTES() { SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0 = (ushort)0; SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0 = (byte)0; }
+    public SAFEWORD_TO_SAFEBYTES() { SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0 = 0; SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0 = 0; }
 
     /// <summary>
     /// Clears the input and both outputs, which stay at zero until the next evaluation.
     /// </summary>
-    public void __coldstart() { unchecked { this.IN = (ushort)SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0; this.OUT_0 = (byte)SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; this.OUT_1 = (byte)SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; } }
+    public void __coldstart() { unchecked { this.IN = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0; this.OUT_0 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; this.OUT_1 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; } }
 
     /* INSTANCE FUNCTIONS */
 
@@ -35,10 +35,10 @@ public class SAFEWORD_TO_SAFEBYTES
         {
             {
                 // Masking keeps only bits 0 to 7 of the input, so IN = 0x1234 gives OUT_0 = 0x34.
-                this.OUT_0 = (byte)((uint)(this.IN) & (uint)(0xFF));
+                this.OUT_0 = (byte)(this.IN & 0xFF);
                 // The mask trims the shifted word to its lowest eight bits before the cast to
                 // byte.
-                this.OUT_1 = (byte)(((uint)(this.IN) >> SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_8) & (uint)(0xFF));
+                this.OUT_1 = (byte)((this.IN >> SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_8) & 0xFF);
             }
         }
     }

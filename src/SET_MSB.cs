@@ -6,13 +6,13 @@ internal class SET_MSB
   public static byte __CONST_BYTE_8;
   public SET_MSB()
   {
-    SET_MSB.__CONST_WORD_255 = (ushort) 255;
-    SET_MSB.__CONST_BYTE_8 = (byte) 8;
+    SET_MSB.__CONST_WORD_255 = 255;
+    SET_MSB.__CONST_BYTE_8 = 8;
   }
 
   public static ushort __SET_MSB(byte MSB, ushort DATA)
   {
     // MSB 0x12 with DATA 0x3456 gives 0x1256.
-    return (ushort) ((uint) MSB << (int) SET_MSB.__CONST_BYTE_8 | (uint) DATA & (uint) SET_MSB.__CONST_WORD_255);
+    return (ushort) (MSB << SET_MSB.__CONST_BYTE_8 | DATA & SET_MSB.__CONST_WORD_255);
   }
 }

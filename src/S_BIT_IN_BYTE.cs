@@ -4,7 +4,7 @@ class S_BIT_IN_BYTE
     public static byte __CONST_BYTE_1;
     public S_BIT_IN_BYTE()
     {
-        __CONST_BYTE_1 = ((byte) 1);
+        __CONST_BYTE_1 = 1;
     }
 
     /// <summary>

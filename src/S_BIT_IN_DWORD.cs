@@ -8,6 +8,6 @@ internal class S_BIT_IN_DWORD
   public static uint __S_BIT_IN_DWORD(uint IN, byte BIT_NO)
   {
     // Shift count keeps only its low five bits, so BIT_NO 33 sets bit 1.
-    return IN | S_BIT_IN_DWORD.__CONST_DWORD_1 << (int) BIT_NO;
+    return IN | S_BIT_IN_DWORD.__CONST_DWORD_1 << BIT_NO;
   }
 }

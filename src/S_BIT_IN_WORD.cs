@@ -3,10 +3,10 @@ internal class S_BIT_IN_WORD {
     public static ushort __CONST_WORD_1;
 
     public S_BIT_IN_WORD() {
-        __CONST_WORD_1 = (ushort)(1);
+        __CONST_WORD_1 = 1;
     }
 
     public static ushort __S_BIT_IN_WORD(ushort IN, byte BIT_NO) {
-        return (ushort)((ushort)((ushort)(IN) | (ushort)((uint)((ushort)(__CONST_WORD_1)) << (byte)(BIT_NO))));
+        return (ushort)(IN | __CONST_WORD_1 << BIT_NO);
     }
 }
