@@ -3,7 +3,6 @@
 /// fields below.
 /// </summary>
 public class SAFEBITS_TO_SAFEWORD {
-    // 1. Global Variables
     public bool IN_0 = false;
     public bool IN_1 = false;
     public bool IN_2 = false;
@@ -22,7 +21,6 @@ public class SAFEBITS_TO_SAFEWORD {
     public bool IN_15 = false;
     public ushort OUT = 0;
 
-    // 2. Constant Variables
     public static bool __CONST_SAFEBOOL_0 = false;
     /// <summary>
     /// Each SAFEWORD constant past zero has a single bit set, 2 to the power n, e.g. 32 is bit 5
@@ -55,7 +53,6 @@ public class SAFEBITS_TO_SAFEWORD {
         __CONST_SAFEWORD_1 = 1;
     }
 
-    // 3. Cold Start
     public void __coldstart() {
         // Variables are initialized inline, but this function ensures it
         OUT = __CONST_SAFEWORD_0;
@@ -79,7 +76,6 @@ public class SAFEBITS_TO_SAFEWORD {
         IN_15 = __CONST_SAFEBOOL_0;
     }
 
-    // 4. Cyclic execution
     public void __SAFEBITS_TO_SAFEWORD() {
         OUT = (ushort)(ACTF.__ACTF(IN_0, __CONST_SAFEWORD_1, __CONST_SAFEWORD_0)
             | ACTF.__ACTF(IN_1, __CONST_SAFEWORD_2, __CONST_SAFEWORD_0)

@@ -135,9 +135,9 @@ public class SF_Equivalent_V1_00
             // Later checks take priority over earlier ones. The both-on check and the two
             // single-channel checks cannot hold together, so their order does not change the
             // result.
-            InternalState = ACTF.__ACTF(((InternalS_ChannelB ? 1 : 0) & ~(InternalS_ChannelA ? 1 : 0)) != 0, __CONST_WORD_32788, InternalState1);
+            InternalState = ACTF.__ACTF(InternalS_ChannelB & !InternalS_ChannelA, __CONST_WORD_32788, InternalState1);
             InternalState1 = InternalState;
-            InternalState = ACTF.__ACTF(((InternalS_ChannelA ? 1 : 0) & ~(InternalS_ChannelB ? 1 : 0)) != 0, __CONST_WORD_32772, InternalState1);
+            InternalState = ACTF.__ACTF(InternalS_ChannelA & !InternalS_ChannelB, __CONST_WORD_32772, InternalState1);
         }
         else if (__CONST_WORD_32772 == InternalState)
         {

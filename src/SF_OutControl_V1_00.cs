@@ -122,7 +122,7 @@ public class SF_OutControl_V1_00
         // InternalState1 holds the previous result, so each later ACTF call in a case can keep it
         // when its condition is false.
         InternalState1 = InternalState;
-        // ACTF is not shown; it is called as (condition, value if true, value if false). Here, if
+        // ACTF is called as (condition, value if true, value if false). Here, if
         // Activate is false, InternalState falls back to 0, whatever state it held before.
         InternalState = ACTF.__ACTF(Activate, InternalState1, __CONST_WORD_0);
         switch (InternalState)
@@ -140,7 +140,7 @@ public class SF_OutControl_V1_00
                 InternalState1 = InternalState;
                 // A Reset that is high but shows no rising edge, with no start reset, means it was
                 // held from before. That counts as an error and gives 49153.
-                InternalState = ACTF.__ACTF(((Reset ? 1 : 0) & ~((Q_R_TRIG_Reset ? 1 : 0)) & ~((Internal_S_StartReset ? 1 : 0))) != 0, __CONST_WORD_49153, InternalState1);
+                InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !Internal_S_StartReset, __CONST_WORD_49153, InternalState1);
                 break;
             case __CONST_WORD_49153:
                 // Error states stay latched while Reset is high. They go back to waiting only once
@@ -158,7 +158,7 @@ public class SF_OutControl_V1_00
                 // ProcessControl already high, with no edge and without StaticControl, is an error
                 // (49168). This check runs after the 32768 check, so it overrides it when both
                 // hold.
-                InternalState = ACTF.__ACTF((~((Q_R_TRIG_ProcessControl ? 1 : 0)) & (ProcessControl ? 1 : 0) & ~((StaticControl ? 1 : 0))) != 0, __CONST_WORD_49168, InternalState1);
+                InternalState = ACTF.__ACTF(!Q_R_TRIG_ProcessControl & ProcessControl & !StaticControl, __CONST_WORD_49168, InternalState1);
                 InternalState1 = InternalState;
                 // This runs last, so losing S_SafeControl always wins and forces 32770, whatever
                 // the earlier checks picked.
@@ -178,7 +178,7 @@ public class SF_OutControl_V1_00
                 InternalState1 = InternalState;
                 // A Reset held with no edge and no auto reset gives 49154. Error 49681 comes from
                 // Reset and ProcessControl edges in the same cycle.
-                InternalState = ACTF.__ACTF(((Reset ? 1 : 0) & ~((Q_R_TRIG_Reset ? 1 : 0)) & ~((Internal_S_AutoReset ? 1 : 0))) != 0, __CONST_WORD_49154, InternalState1);
+                InternalState = ACTF.__ACTF(Reset & !Q_R_TRIG_Reset & !Internal_S_AutoReset, __CONST_WORD_49154, InternalState1);
                 InternalState1 = InternalState;
                 InternalState = ACTF.__ACTF(Internal_S_SafeControl, InternalState1, __CONST_WORD_32770);
                 break;
@@ -206,10 +206,10 @@ public class SF_OutControl_V1_00
         // XOR with true negates the comparison, so Ready is true in every state except 0
         // (inactive).
         Ready = (InternalState == __CONST_WORD_0) ^ Main.__CONST_BOOL_1;
-        S_OutControl = System.Convert.ToBoolean(InternalState == __CONST_WORD_32768);
+        S_OutControl = InternalState == __CONST_WORD_32768;
         // Example: 49168 is 0xC010 and 49152 is 0xC000, so Error is true. For 32784 (0x8010) the
         // masked value is 0x8000, so Error is false.
-        Error = System.Convert.ToBoolean((InternalState & __CONST_WORD_49152) == __CONST_WORD_49152);
+        Error = (InternalState & __CONST_WORD_49152) == __CONST_WORD_49152;
         DiagCode = InternalState;
         return;
     }
