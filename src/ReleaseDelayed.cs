@@ -35,11 +35,11 @@ public class ReleaseDelayed {
     public static int __CONST_TIME_50;
     // cyclic execution
     public void __ReleaseDelayed() {
-        bool temp0_SimpleOp;
+        bool safeOut;
         // The safe output is on only while both safe control and hardware-OK are on.
-        temp0_SimpleOp = (this.bSInSafeCtrl & this.bSInHwOk);
-        this.bSOuSafeOut = temp0_SimpleOp;
-        this.TONDelay.IN = temp0_SimpleOp;
+        safeOut = (this.bSInSafeCtrl & this.bSInHwOk);
+        this.bSOuSafeOut = safeOut;
+        this.TONDelay.IN = safeOut;
         this.TONDelay.PT = ReleaseDelayed.__CONST_TIME_50;
         // IN and PT must be set before this call so Q reflects this cycle's condition, not the
         // previous one.
