@@ -25,7 +25,7 @@ public class SAFEWORD_TO_SAFEBYTES
     /// <summary>
     /// Clears the input and both outputs, which stay at zero until the next evaluation.
     /// </summary>
-    public void __coldstart() { unchecked { this.IN = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0; this.OUT_0 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; this.OUT_1 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; } }
+    public void __coldstart() { this.IN = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEWORD_0; this.OUT_0 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; this.OUT_1 = SAFEWORD_TO_SAFEBYTES.__CONST_SAFEBYTE_0; }
 
     /* INSTANCE FUNCTIONS */
 
